@@ -22,6 +22,138 @@ namespace GEInfosExtra
     /// </summary>
     public partial class mainForm : Form
     {
+        public Boolean run = false, runp = false;
+        public threadArgs args;
+        public String mapMod = "earth";
+        public String myMapMod;
+        public Int32 objectType;
+        public String surferDirRoot, coordsDirRoot, kmlDirRoot, configFilePath, localMapsConfigFile, localMapConfigFile;
+        // 网页中随地图模式（earth、map、mymap）变化的函数名
+        public String clickObjectDo, addEventListenerDrawFig, searchLatLngByLocation, modifyPlacemark, endEditPlacemark,
+            correctFigCoords, addEventListenerSetCircleParams, removeEventListenerSetCircleParams, chushihuaDrawFig, clearAllObjs;
+        // 右键取点时写入坐标的输入框（textBox14或textBox15）
+        private TextBox pointTextBox;
+
+        public mainForm()
+        {
+            InitializeComponent();
+            String dataDir = Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar + "data" + Path.DirectorySeparatorChar;
+            surferDirRoot = dataDir + "surfer";
+            coordsDirRoot = dataDir + "coords";
+            kmlDirRoot = dataDir + "kmls";
+            configFilePath = dataDir + "config.ini";
+            localMapConfigFile = dataDir + "maps" + Path.DirectorySeparatorChar;
+            localMapsConfigFile = localMapConfigFile + "maps.ini";
+            foreach (String dir in new String[] { surferDirRoot, coordsDirRoot, kmlDirRoot, localMapConfigFile })
+                Directory.CreateDirectory(dir);
+            setFuncParams("earth");
+            webBrowserCtrl.ObjectForScripting = this;
+            checkBox14.Checked = new iniClass(configFilePath).IniReadValue("option", "autoupdata") == "on";
+        }
+
+        /// <summary>
+        /// 线程参数
+        /// </summary>
+        public class threadArgs
+        {
+            public String[] box, value;
+            public Double distance;
+            public Int32[] valueCol;
+            public String DataFile, OutGrid, SmoothGrid, BlankFile, BlankedGrid, OutCADFile;
+        }
+
+        /// <summary>
+        /// 设置当前地图模式下网页函数的名称
+        /// </summary>
+        /// <param name="mod">earth、map或者mymap</param>
+        public void setFuncParams(String mod)
+        {
+            clickObjectDo = "clickObjectDo_" + mod;
+            addEventListenerDrawFig = "addEventListenerDrawFig_" + mod;
+            searchLatLngByLocation = "searchLatLngByLocation_" + mod;
+            modifyPlacemark = "modifyPlacemark_" + mod;
+            endEditPlacemark = "endEditPlacemark_" + mod;
+            correctFigCoords = "correctFigCoords_" + mod;
+            addEventListenerSetCircleParams = "addEventListenerSetCircleParams_" + mod;
+            removeEventListenerSetCircleParams = "removeEventListenerSetCircleParams_" + mod;
+            chushihuaDrawFig = "chushihuaDrawFig_" + mod;
+            clearAllObjs = "clearAllObjs_" + mod;
+        }
+
+        /// <summary>
+        /// 延时，期间窗口继续处理消息
+        /// </summary>
+        public void delayTime(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// 坐标格式为“经度,纬度”
+        /// </summary>
+        public Boolean validateCircleCenterPoint(String point)
+        {
+            String[] lngLat = point.Split(',');
+            Double d;
+            return lngLat.Length == 2 && Double.TryParse(lngLat[0], out d) && Double.TryParse(lngLat[1], out d);
+        }
+
+        private void TextBox_GotFocus(object sender, EventArgs e)
+        {
+            pointTextBox = (TextBox)sender;
+            webBrowserCtrl.Document.InvokeScript(addEventListenerSetCircleParams);
+        }
+
+        /// <summary>
+        /// 网页中点鼠标右键取得的坐标
+        /// </summary>
+        public void setCircleParamsCallback_(String lng, String lat)
+        {
+            if (pointTextBox != null)
+                pointTextBox.Text = lng + "," + lat;
+        }
+
+        /// <summary>
+        /// 剖面高程提取完成，distanceStr和elevationStr为逗号分隔的距离和高程
+        /// </summary>
+        public void getProfileElevationOkCallback_(String distanceStr, String elevationStr)
+        {
+            String[] distances = distanceStr.Split(',');
+            String[] elevations = elevationStr.Split(',');
+            PointPairList list = new PointPairList();
+            for (int i = 0; i < distances.Length && i < elevations.Length; i++)
+                list.Add(Convert.ToDouble(distances[i]), Convert.ToDouble(elevations[i]));
+            panel21.Visible = true;
+            CreateChart(zedGraphControl1, list);
+            runp = false;
+            label140.Text = "成功生成地形剖面";
+        }
+
+        /// <summary>
+        /// 测量结果：长度、面积和周长
+        /// </summary>
+        public void setMeasureResultCallback_(String length, String area, String perimeter)
+        {
+            label5.Text = length;
+            label9.Text = area;
+            label51.Text = perimeter;
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            panel4.Visible = true;
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            panel10.Visible = true;
+        }
+
         /// <summary>
         /// 生成等高线KMl文件
         /// </summary>
@@ -330,6 +462,7 @@ namespace GEInfosExtra
             }
             else
             {
+                this.args = new threadArgs();
                 textBox30.Text = "";
                 textBox31.Text = "可不选";
                 label136.Text = "";
@@ -475,33 +608,33 @@ namespace GEInfosExtra
                 }
                 run = true;
                 String dataFile = textBox30.Text;
-                String blankFile = surferDirRoot + Path.DirectorySeparatorChar + "boundery.bln";
-                // The default text "可不选" is not a file, so a boundary file is generated unless a
-                // real one was picked. args.value is refreshed only in that case.
-                if (!File.Exists(textBox31.Text))
+                // The default text "可不选" is not a file, so the generated boundary file is used
+                // unless a real one was picked. It is generated in either case, beside a picked one
+                // under another name, since createBounderyFile also sets args.value.
+                String blankFile = surferDirRoot + Path.DirectorySeparatorChar + (File.Exists(textBox31.Text) ? "extent.bln" : "boundery.bln");
+                label136.Text = "正在生成边界文件···";
+                //生成边界文件
+                try
                 {
-                    label136.Text = "正在生成边界文件···";
-                    //生成边界文件
-                    try
-                    {
-                        // createBounderyFile reads args.valueCol in data-file mode, so it must be
-                        // set first. A failure here resets run and aborts.
-                        this.args.valueCol = new Int32[] { Convert.ToInt32(this.numericUpDown4.Value), 
-                            Convert.ToInt32(this.numericUpDown5.Value),Convert.ToInt32(this.numericUpDown6.Value) };
-                    }
-                    catch (Exception ex)
-                    {
-                        run = false;
-                        MessageBox.Show(ex.Message, "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        return;
-                    }
-                    if (!createBounderyFile(dataFile, blankFile))
-                    {
-                        run = false;
-                        MessageBox.Show("边界文件生成失败！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        return;                           
-                    }
+                    // createBounderyFile reads args.valueCol in data-file mode, so it must be
+                    // set first. A failure here resets run and aborts.
+                    this.args.valueCol = new Int32[] { Convert.ToInt32(this.numericUpDown4.Value), 
+                        Convert.ToInt32(this.numericUpDown5.Value),Convert.ToInt32(this.numericUpDown6.Value) };
                 }
+                catch (Exception ex)
+                {
+                    run = false;
+                    MessageBox.Show(ex.Message, "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                if (!createBounderyFile(dataFile, blankFile))
+                {
+                    run = false;
+                    MessageBox.Show("边界文件生成失败！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;                           
+                }
+                if (File.Exists(textBox31.Text))
+                    blankFile = textBox31.Text;
                 label136.Text = "正在生成CAD等值线文件···";
                 args.distance = System.Convert.ToDouble(this.numericUpDown3.Value);
                 args.DataFile = dataFile;
