@@ -327,6 +327,7 @@ namespace GEInfosExtra
             this.comboBox10 = new ComboBox();
             this.button30 = new Button();
             this.button45 = new Button();
+            this.label160 = new Label();
             this.panel15 = new Panel();
             this.radioButton5 = new RadioButton();
             this.radioButton6 = new RadioButton();
@@ -433,7 +434,6 @@ namespace GEInfosExtra
             this.panel6 = new Panel();
             this.panel7 = new Panel();
             this.panel8 = new Panel();
-            this.label160 = new Label();
             this.webBrowserCtrl = new MapBrowser();
             this.saveFileDialog2 = new SaveFileDialog();
             this.openFileDialog1 = new OpenFileDialog();
@@ -584,6 +584,7 @@ namespace GEInfosExtra
             this.tabPage4.Text = "影像下载";
             // panel2
             this.panel2.Controls.AddRange(new Control[] {
+            this.label160,
             this.panel15,
             this.panel16,
             this.panel21,
@@ -595,7 +596,6 @@ namespace GEInfosExtra
             this.panel6,
             this.panel7,
             this.panel8,
-            this.label160,
             this.webBrowserCtrl});
             this.panel2.Dock = DockStyle.Fill;
             this.panel2.Location = new Point(300, 0);
@@ -978,6 +978,10 @@ namespace GEInfosExtra
             this.button45.Size = new Size(134, 30);
             this.button45.Text = "下载影像";
             this.button45.Click += new EventHandler(this.button45_Click);
+            // label160
+            this.label160.AutoSize = true;
+            this.label160.BackColor = Color.LightYellow;
+            this.label160.Location = new Point(20, 20);
             // panel15
             this.panel15.Controls.AddRange(new Control[] {
             this.radioButton5,
@@ -1584,10 +1588,6 @@ namespace GEInfosExtra
             this.panel8.Size = new Size(200, 100);
             this.panel8.Visible = false;
             this.panel8.VisibleChanged += new EventHandler(this.panel8_VisibleChanged);
-            // label160
-            this.label160.AutoSize = true;
-            this.label160.BackColor = Color.LightYellow;
-            this.label160.Location = new Point(20, 20);
             // webBrowserCtrl
             this.webBrowserCtrl.Dock = DockStyle.Fill;
             this.webBrowserCtrl.ItemHeight = 12;
@@ -1747,6 +1747,7 @@ namespace GEInfosExtra
         public ComboBox comboBox10;
         private Button button30;
         private Button button45;
+        private Label label160;
         private Panel panel15;
         private RadioButton radioButton5;
         private RadioButton radioButton6;
@@ -1853,7 +1854,6 @@ namespace GEInfosExtra
         private Panel panel6;
         private Panel panel7;
         private Panel panel8;
-        private Label label160;
         private MapBrowser webBrowserCtrl;
         private SaveFileDialog saveFileDialog2;
         private OpenFileDialog openFileDialog1;
