@@ -981,7 +981,7 @@ namespace GEInfosExtra
             // label160
             this.label160.AutoSize = true;
             this.label160.BackColor = Color.LightYellow;
-            this.label160.Location = new Point(20, 20);
+            this.label160.Location = new Point(340, 12);
             // panel15
             this.panel15.Controls.AddRange(new Control[] {
             this.radioButton5,
