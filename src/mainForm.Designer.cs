@@ -1404,7 +1404,7 @@ namespace GEInfosExtra
             this.button10});
             this.panel10.BorderStyle = BorderStyle.FixedSingle;
             this.panel10.Location = new Point(10, 10);
-            this.panel10.Size = new Size(312, 452);
+            this.panel10.Size = new Size(312, 470);
             this.panel10.Visible = false;
             this.panel10.VisibleChanged += new EventHandler(this.panel10_VisibleChanged);
             // label63
