@@ -82,6 +82,7 @@ namespace GEInfosExtra.Tests
                 h.Click("button15");
                 h.form.getContourRegionCallback_("5,0\r\n100 30.5\r\n100.5 30.5\r\n100.5 30\r\n100 30\r\n100 30.5");
                 Assert.Equal("成功", h.Get<TextBox>("textBox28").Text);
+                Assert.StartsWith("5,0\r\n100 30.5", File.ReadAllText("data/surfer/boundery.bln"));
                 h.Click("button57");
                 Assert.Equal("extractPolyElevationsForContour(100)", h.Last);
                 h.Get<NumericUpDown>("numericUpDown3").Value = 100;
