@@ -96,7 +96,7 @@ namespace GEInfosExtra.Tests
         {
             dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
             // Mono's dialog fills its file list on another thread first; pressing Open meanwhile hangs.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < 100; i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
