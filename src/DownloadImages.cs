@@ -12,6 +12,7 @@ namespace GEInfosExtra
     {
         private mainForm main;
         private int zoom, xMin, xMax, yMin, yMax;
+        private long count;
         private bool cancel;
 
         public DownloadImages()
@@ -28,7 +29,8 @@ namespace GEInfosExtra
             yMin = tileY(Convert.ToDouble(main.textBox13.Text));
             yMax = tileY(Convert.ToDouble(main.textBox21.Text));
             label1.Text = "范围：北" + main.textBox13.Text + "，南" + main.textBox21.Text + "，西" + main.textBox22.Text + "，东" + main.textBox27.Text;
-            label2.Text = "级别" + zoom + "，共需下载" + (long)(xMax - xMin + 1) * (yMax - yMin + 1) + "张影像";
+            count = (long)(xMax - xMin + 1) * (yMax - yMin + 1);
+            label2.Text = "级别" + zoom + "，共需下载" + count + "张影像";
         }
 
         /// <summary>
@@ -65,7 +67,7 @@ namespace GEInfosExtra
             Directory.CreateDirectory(dir);
             button1.Enabled = false;
             cancel = false;
-            long count = (long)(xMax - xMin + 1) * (yMax - yMin + 1), done = 0, failed = 0;
+            long done = 0, failed = 0;
             using (WebClient client = new WebClient())
             {
                 for (int x = xMin; x <= xMax && !cancel; x++)
