@@ -370,6 +370,7 @@ namespace GEInfosExtra
             this.button53 = new Button();
             this.label140 = new Label();
             this.panel21 = new Panel();
+            this.panel22 = new Panel();
             this.zedGraphControl1 = new ZedGraph.ZedGraphControl();
             this.button61 = new Button();
             this.panel13 = new Panel();
@@ -453,6 +454,7 @@ namespace GEInfosExtra
             this.panel19.SuspendLayout();
             this.panel16.SuspendLayout();
             this.panel21.SuspendLayout();
+            this.panel22.SuspendLayout();
             this.panel13.SuspendLayout();
             this.panel14.SuspendLayout();
             this.panel4.SuspendLayout();
@@ -550,14 +552,7 @@ namespace GEInfosExtra
             this.comboBox1,
             this.label31,
             this.comboBox2,
-            this.label32,
-            this.label34,
-            this.label33,
-            this.label35,
-            this.label37,
-            this.label36,
-            this.label38,
-            this.label40});
+            this.panel22});
             this.tabPage2.Location = new Point(4, 22);
             this.tabPage2.Padding = new Padding(3);
             this.tabPage2.Size = new Size(292, 752);
@@ -876,40 +871,52 @@ namespace GEInfosExtra
             this.comboBox2.Location = new Point(90, 40);
             this.comboBox2.Size = new Size(190, 20);
             this.comboBox2.SelectedValueChanged += new EventHandler(this.comboBox2_SelectedValueChanged);
+            // panel22
+            this.panel22.Controls.AddRange(new Control[] {
+            this.label32,
+            this.label34,
+            this.label33,
+            this.label35,
+            this.label37,
+            this.label36,
+            this.label38,
+            this.label40});
+            this.panel22.Location = new Point(0, 70);
+            this.panel22.Size = new Size(292, 120);
             // label32
             this.label32.AutoSize = true;
-            this.label32.Location = new Point(8, 78);
+            this.label32.Location = new Point(8, 8);
             this.label32.Text = "名称：";
             // label34
             this.label34.BorderStyle = BorderStyle.FixedSingle;
-            this.label34.Location = new Point(90, 74);
+            this.label34.Location = new Point(90, 4);
             this.label34.Size = new Size(190, 20);
             this.label34.Text = "";
             // label33
             this.label33.AutoSize = true;
-            this.label33.Location = new Point(8, 108);
+            this.label33.Location = new Point(8, 38);
             this.label33.Text = "类型：";
             // label35
             this.label35.BorderStyle = BorderStyle.FixedSingle;
-            this.label35.Location = new Point(90, 104);
+            this.label35.Location = new Point(90, 34);
             this.label35.Size = new Size(190, 20);
             this.label35.Text = "";
             // label37
             this.label37.AutoSize = true;
-            this.label37.Location = new Point(8, 138);
+            this.label37.Location = new Point(8, 68);
             this.label37.Text = "已提取：";
             // label36
             this.label36.BorderStyle = BorderStyle.FixedSingle;
-            this.label36.Location = new Point(90, 134);
+            this.label36.Location = new Point(90, 64);
             this.label36.Size = new Size(190, 20);
             this.label36.Text = "";
             // label38
             this.label38.AutoSize = true;
-            this.label38.Location = new Point(8, 168);
+            this.label38.Location = new Point(8, 98);
             this.label38.Text = "数量：";
             // label40
             this.label40.BorderStyle = BorderStyle.FixedSingle;
-            this.label40.Location = new Point(90, 164);
+            this.label40.Location = new Point(90, 94);
             this.label40.Size = new Size(190, 20);
             this.label40.Text = "";
             // label41
@@ -1625,6 +1632,8 @@ namespace GEInfosExtra
             this.panel13.PerformLayout();
             this.panel21.ResumeLayout(false);
             this.panel21.PerformLayout();
+            this.panel22.ResumeLayout(false);
+            this.panel22.PerformLayout();
             this.panel16.ResumeLayout(false);
             this.panel16.PerformLayout();
             this.panel19.ResumeLayout(false);
@@ -1790,6 +1799,7 @@ namespace GEInfosExtra
         private Button button53;
         private Label label140;
         private Panel panel21;
+        private Panel panel22;
         private ZedGraph.ZedGraphControl zedGraphControl1;
         private Button button61;
         private Panel panel13;

@@ -104,9 +104,16 @@ namespace GEInfosExtra.Tests
                 h.form.autoIdentifyObjectsCallback_("山", "KmlPoint", "是", "1", "2");
                 Assert.Equal("", h.Get<Label>("label34").Text);
                 h.Tab(2);
+                ComboBox type = h.Get<ComboBox>("comboBox2");
+                type.SelectedIndex = 1;
+                int sent = h.Calls.Length;
                 h.form.autoIdentifyObjectsCallback_("山", "KmlPoint", "是", "1", "2");
                 Assert.Equal("山|KmlPoint|是|1", string.Join("|", new[] { "label34", "label35", "label36", "label40" }.Select(n => h.Get<Label>(n).Text)));
                 Assert.Equal(2, h.form.objectType);
+                Assert.Equal(1, type.SelectedIndex);
+                Assert.Equal(sent, h.Calls.Length);
+                type.SelectedIndex = 2;
+                Assert.Equal(2, type.SelectedIndex);
             }
         }
 
