@@ -32,8 +32,8 @@ namespace GEInfosExtra
             this.button2 = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // label1
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 14);
+            this.label1.Location = new System.Drawing.Point(12, 8);
+            this.label1.Size = new System.Drawing.Size(376, 30);
             // label2
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(12, 40);

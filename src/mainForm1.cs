@@ -485,10 +485,9 @@ namespace GEInfosExtra
                 {
                     iniClass iniClass = new iniClass(this.localMapsConfigFile);
                     string text2 = iniClass.IniReadValue("map", "mapname");
-                    // Removes ",name" first, then "name,", then a bare "name". This handles a
-                    // middle or last entry, a first entry and a sole entry; for example "a,b,c"
-                    // without "b" becomes "a,c".
-                    iniClass.IniWriteValue("map", "mapname", text2.Replace("," + text, "").Replace(text + ",", "").Replace(text, ""));
+                    // Drops only the entries equal to the name; for example "a,b,c" without "b"
+                    // becomes "a,c", and "ab,b" without "b" becomes "ab".
+                    iniClass.IniWriteValue("map", "mapname", string.Join(",", Array.FindAll(text2.Split(','), name => name != text)));
                     this.getAllMyMap();
                 }
                 catch (System.Exception)

@@ -42,9 +42,12 @@ namespace GEInfosExtra.Tests
                 Assert.Equal("山区", h.Get<ComboBox>("comboBox8").Text);
                 h.Click("button37");
                 Assert.Equal(new[] { "setMymapParams(terrain, 30.5, 100.5, 山区, 10, 5)", "setMapMod(mymap)" }, h.Calls.Skip(h.Calls.Length - 2));
+                name = "山";
+                h.Click("button29");
+                h.Get<ComboBox>("comboBox8").SelectedIndex = 1;
                 h.answer = DialogResult.Yes;
                 h.Click("button39");
-                Assert.Equal("", new iniClass("data/maps/maps.ini").IniReadValue("map", "mapname"));
+                Assert.Equal("山区", new iniClass("data/maps/maps.ini").IniReadValue("map", "mapname"));
                 h.form.setMapBoundsCallback_("30", "31", "100", "101");
                 h.Click("button29");
                 Assert.Equal("北边（上边）纬度必须大于南边（下边）纬度！", h.messages.Last());
