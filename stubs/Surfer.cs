@@ -1,8 +1,9 @@
 // Stand-in for the Surfer program's automation interface (the Surfer namespace of its type
 // library). Surfer is a whole host program that is not served and does not run here, so this file
 // plays an installed Surfer with only the members that createCADContour and modifyContour call.
-// It computes its results plainly from its input: inverse-distance gridding into a text grid of
-// its own, blanking outside a .bln boundary, and marching-squares contours exported as DXF.
+// It computes its results plainly from its input: ordinary kriging (linear variogram, the 16
+// nearest points per node) into a 50 x 50 text grid of its own, blanking outside a .bln
+// boundary, and marching-squares contours exported as DXF.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -70,24 +71,85 @@ namespace Surfer
             }
             if (grid.xMin == grid.xMax || grid.yMin == grid.yMax)
                 throw new ArgumentException("数据点的范围不能构成网格！");
+            // Ordinary kriging with the linear variogram g(h) = h over each node's 16 nearest points.
+            // Distances are taken in units of the grid's extent; the weights do not depend on it.
+            int n = Math.Min(16, points.Count);
+            double scale = grid.xMax - grid.xMin + grid.yMax - grid.yMin;
             for (int j = 0; j < grid.ny; j++)
                 for (int i = 0; i < grid.nx; i++)
                 {
-                    double sumW = 0, sumV = 0;
+                    double[] node = { grid.X(i), grid.Y(j) };
+                    double[] near = new double[n];
+                    double[][] chosen = new double[n][];
+                    int count = 0;
                     foreach (double[] p in points)
                     {
-                        double d2 = (p[0] - grid.X(i)) * (p[0] - grid.X(i)) + (p[1] - grid.Y(j)) * (p[1] - grid.Y(j));
-                        if (d2 == 0)
+                        double d = Distance(p, node) / scale;
+                        if (count == n && d >= near[n - 1])
+                            continue;
+                        int k = count < n ? count++ : n - 1;
+                        for (; k > 0 && near[k - 1] > d; k--)
                         {
-                            sumW = 1; sumV = p[2];
-                            break;
+                            near[k] = near[k - 1];
+                            chosen[k] = chosen[k - 1];
                         }
-                        sumW += 1 / d2;
-                        sumV += p[2] / d2;
+                        near[k] = d;
+                        chosen[k] = p;
                     }
-                    grid.z[j, i] = sumV / sumW;
+                    // The weights w and the multiplier m: sum w[b] g(a, b) + m = g(a, node), sum w = 1.
+                    double[,] system = new double[n + 1, n + 2];
+                    for (int a = 0; a < n; a++)
+                    {
+                        for (int b = 0; b < n; b++)
+                            system[a, b] = Distance(chosen[a], chosen[b]) / scale;
+                        system[a, n] = system[n, a] = 1;
+                        system[a, n + 1] = near[a];
+                    }
+                    system[n, n + 1] = 1;
+                    double[] w = Solve(system, n + 1);
+                    for (int a = 0; a < n; a++)
+                        grid.z[j, i] += w[a] * chosen[a][2];
                 }
             grid.Write((string)args[49]);
+        }
+
+        private static double Distance(double[] p, double[] q)
+        {
+            return Math.Sqrt((p[0] - q[0]) * (p[0] - q[0]) + (p[1] - q[1]) * (p[1] - q[1]));
+        }
+
+        // Gauss-Jordan elimination with partial pivoting of the m x (m + 1) augmented matrix. A
+        // column left without a pivot, as duplicate points leave one, keeps its unknown at 0.
+        private static double[] Solve(double[,] a, int m)
+        {
+            int[] pivotRow = new int[m];
+            int row = 0;
+            for (int c = 0; c < m; c++)
+            {
+                int best = row;
+                for (int r = row + 1; r < m; r++)
+                    if (Math.Abs(a[r, c]) > Math.Abs(a[best, c]))
+                        best = r;
+                pivotRow[c] = -1;
+                if (best == m || Math.Abs(a[best, c]) < 1e-9)
+                    continue;
+                for (int k = 0; k <= m; k++)
+                {
+                    double t = a[best, k]; a[best, k] = a[row, k]; a[row, k] = t;
+                }
+                for (int r = 0; r < m; r++)
+                {
+                    double f = a[r, c] / a[row, c];
+                    for (int k = 0; r != row && k <= m; k++)
+                        a[r, k] -= f * a[row, k];
+                }
+                pivotRow[c] = row++;
+            }
+            double[] x = new double[m];
+            for (int c = 0; c < m; c++)
+                if (pivotRow[c] >= 0)
+                    x[c] = a[pivotRow[c], m] / a[pivotRow[c], c];
+            return x;
         }
 
         public void GridSplineSmooth(string InGrid, int nRow, int nCol, SrfSplineMethod Method, string OutGrid, SrfGridFormat OutFmt)
