@@ -138,11 +138,12 @@ namespace Surfer
                     double t = a[best, k]; a[best, k] = a[row, k]; a[row, k] = t;
                 }
                 for (int r = 0; r < m; r++)
-                {
-                    double f = a[r, c] / a[row, c];
-                    for (int k = 0; r != row && k <= m; k++)
-                        a[r, k] -= f * a[row, k];
-                }
+                    if (r != row)
+                    {
+                        double f = a[r, c] / a[row, c];
+                        for (int k = 0; k <= m; k++)
+                            a[r, k] -= f * a[row, k];
+                    }
                 pivotRow[c] = row++;
             }
             double[] x = new double[m];
