@@ -825,14 +825,6 @@ namespace GEInfosExtra
                     }
                     return;
                 }
-            }
-            finally
-            {
-                applicationClass.Documents.CloseAll(SrfSaveTypes.srfSaveChangesNo);
-                applicationClass.Quit();
-            }
-            try
-            {
                 try
                 {
                     // The pipeline order matters: grid, then a 5 by 5 spline smooth into

@@ -30,9 +30,11 @@ namespace Surfer
         public SrfWindowState WindowState { get; set; }
         public bool ScreenUpdating { get; set; }
         public Documents Documents { get { return documents; } }
+        private bool quit;
 
         public void Quit()
         {
+            quit = true;
         }
 
         /// <summary>
@@ -155,6 +157,8 @@ namespace Surfer
 
         public void GridSplineSmooth(string InGrid, int nRow, int nCol, SrfSplineMethod Method, string OutGrid, SrfGridFormat OutFmt)
         {
+            if (quit)
+                throw new InvalidOperationException("Surfer已退出");
             File.Copy(InGrid, OutGrid, true);
         }
 
