@@ -712,6 +712,8 @@ namespace GEInfosExtra
                         lat2 = lat;
                         lon1=lon;
                         lon2 = lon;
+                        val1 = val;
+                        val2 = val;
                     }
                     // else-if is enough because the minimum never exceeds the maximum. Both start
                     // from the same seed.

@@ -35,7 +35,7 @@ namespace GEInfosExtra.Tests
         {
             using (Harness h = new Harness())
             {
-                File.WriteAllText("hill.csv", Hill(0, 1, 2));
+                File.WriteAllText("hill.csv", "lon,lat,z\n" + Hill(0, 1, 2));
                 h.Click("button15");
                 h.Get<RadioButton>("radioButton6").Checked = true;
                 h.onDialog = f => Harness.PickFile(f, Path.GetFullPath("hill.csv"));
@@ -44,6 +44,7 @@ namespace GEInfosExtra.Tests
                 h.Click("button47");
                 var lines = Contours(h);
                 Assert.Equal(new[] { "1100", "1200", "1300", "1400" }, lines.Select(l => l.Item1).Distinct().OrderBy(l => l));
+                Assert.Equal(new[] { "1000", "1500" }, h.form.args.value);
                 // the 1300 line rings the top, about 0.1 degrees out
                 Assert.All(lines.Where(l => l.Item1 == "1300").SelectMany(l => l.Item2),
                     p => Assert.InRange(Math.Sqrt(Math.Pow(p[0] - 100.25, 2) + Math.Pow(p[1] - 30.25, 2)), 0.05, 0.15));
