@@ -622,26 +622,29 @@ namespace GEInfosExtra
                     MessageBox.Show("选择的KML文件不存在！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                StreamReader streamReader = new StreamReader(this.textBox16.Text);
-                // The whole KML text is passed to the script, and the corrected text comes back as
-                // the return value.
-                string text3 = this.webBrowserCtrl.Document.InvokeScript("correctKmlCoords", new object[]
+                string text3;
+                using (StreamReader streamReader = new StreamReader(this.textBox16.Text))
+                {
+                    // The whole KML text is passed to the script, and the corrected text comes back
+                    // as the return value, empty when the script returns nothing.
+                    text3 = Convert.ToString(this.webBrowserCtrl.Document.InvokeScript("correctKmlCoords", new object[]
 				{
 					arg,
 					arg2,
 					arg3,
 					arg4,
 					streamReader.ReadToEnd()
-				}).ToString();
-                streamReader.Close();
+				}));
+                }
                 if (text3 != "" && text3 != null)
                 {
                     // Output goes next to the input with "_纠偏" added, so "d:\a.kml" gives
                     // "d:\a_纠偏.kml". An existing file of that name is overwritten.
                     string text4 = Path.GetDirectoryName(this.textBox16.Text) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(this.textBox16.Text) + "_纠偏";
-                    StreamWriter streamWriter = new StreamWriter(text4 + ".kml");
-                    streamWriter.Write(text3);
-                    streamWriter.Close();
+                    using (StreamWriter streamWriter = new StreamWriter(text4 + ".kml"))
+                    {
+                        streamWriter.Write(text3);
+                    }
                     MessageBox.Show("成功纠正KML文件坐标！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }

@@ -2,9 +2,9 @@
 // host that cannot run here (Mono's WebBrowser has no engine and its Document is null), so this
 // control takes the browser's place. It lists each script call the form makes, newest last, and
 // answers the calls whose result the form reads: getMapZoom with its zoom (the mouse wheel moves
-// it) and correctKmlCoords with the KML shifted by the two points' difference. Every other call
-// answers null, as a page function that returns nothing. The page's calls back into the form go
-// through ObjectForScripting.
+// it) and correctKmlCoords with the KML shifted by the two points' difference (nothing for a KML
+// without coordinates). Every other call answers null, as a page function that returns nothing.
+// The page's calls back into the form go through ObjectForScripting.
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
@@ -38,6 +38,8 @@ namespace GEInfosExtra
                 return zoom;
             if (name == "correctKmlCoords")
             {
+                if (!texts[4].Contains("<coordinates>"))
+                    return null;
                 double dLng = Convert.ToDouble(args[2]) - Convert.ToDouble(args[0]);
                 double dLat = Convert.ToDouble(args[3]) - Convert.ToDouble(args[1]);
                 return Regex.Replace(texts[4], @"(?<=<coordinates>)[^<]*", m => Regex.Replace(m.Value, @"(-?[\d.]+),(-?[\d.]+)",

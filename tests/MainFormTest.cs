@@ -154,9 +154,13 @@ namespace GEInfosExtra.Tests
                 h.Get<TextBox>("textBox15").Text = "116.5,39.2";
                 h.Get<TextBox>("textBox16").Text = Path.GetFullPath("a.kml");
                 h.Click("button42");
-                Assert.Equal("成功纠正KML文件坐标！", h.messages.Single());
+                Assert.Equal("成功纠正KML文件坐标！", h.messages.First());
                 Assert.Equal("<kml><Placemark><name>1,2</name><LineString><coordinates>116.5,39.2,0 116.6,39.3,0</coordinates></LineString></Placemark></kml>",
                     File.ReadAllText("a_纠偏.kml"));
+                File.WriteAllText("b.kml", "<kml/>");
+                h.Get<TextBox>("textBox16").Text = "b.kml";
+                h.Click("button42");
+                Assert.Equal("纠正KML文件坐标失败，请检查KML文件格式！", h.messages.Last());
             }
         }
 
