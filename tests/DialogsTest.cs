@@ -60,6 +60,8 @@ namespace GEInfosExtra.Tests
             using (Harness h = new Harness())
             {
                 h.Tab(3);
+                h.onDialog = f => h.messages.Add(f.Text);
+                h.Click("button45");
                 h.Get<TextBox>("textBox13").Text = "10";
                 h.Get<TextBox>("textBox21").Text = "5";
                 h.Get<TextBox>("textBox22").Text = "10";
@@ -78,7 +80,7 @@ namespace GEInfosExtra.Tests
                 h.Get<TextBox>("textBox27").Text = "9";
                 h.Click("button45");
                 h.Click("button30");
-                Assert.Equal(new[] { "请设置下载影像放大的级别！", "尚未设置影像下载地址，请在配置文件[option]的imageurl中设置！",
+                Assert.Equal(new[] { "Input string was not in a correct format.", "请设置下载影像放大的级别！", "尚未设置影像下载地址，请在配置文件[option]的imageurl中设置！",
                     "东边（右边）经度必须大于西边（左边）经度！", "东边（右边）经度必须大于西边（左边）经度！" }, h.messages);
                 Assert.Equal("addPolygonOnEarth(10, 5, 10, 20)", h.Last);
             }
