@@ -192,6 +192,9 @@ namespace GEInfosExtra
 
                     //使用哪个坐标点作为标注坐标，默认随机存在
                     Int32 seqIn = 0;
+                    // One generator for the whole file, so lines read within one clock tick get
+                    // different ids.
+                    Random ran = new Random();
                     while (!sr.EndOfStream)
                     {
                         line = sr.ReadLine().Trim();
@@ -199,7 +202,6 @@ namespace GEInfosExtra
                         {
                             //每个POLYLINE开始一条等值线
                             case "POLYLINE":
-                                Random ran = new Random();
                                 value = value + "    <Placemark id=\"line" + ran.Next(100000000, 999999999) + "\">" + "\r\n";
                                 break;
                             //以下为InSurfer软件DXF文件中标识等高线点X坐标所在行的开头数字，以该数字代表读取DXF等高线数据,外第一行为标注，第二行为标注X，第三行为标注Y
@@ -293,10 +295,11 @@ namespace GEInfosExtra
                 return;
             }
             
-            StreamReader breader = new StreamReader(filePath);
             // The whole KML text is passed to the page script, which adds it to the map.
-            webBrowserCtrl.Document.InvokeScript("appendContourKml", new object[] { breader.ReadToEnd() });
-            breader.Close();
+            using (StreamReader breader = new StreamReader(filePath))
+            {
+                webBrowserCtrl.Document.InvokeScript("appendContourKml", new object[] { breader.ReadToEnd() });
+            }
             // run is cleared on every exit path so that new contour or profile jobs can start.
             run = false;
         }

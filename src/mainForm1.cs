@@ -490,8 +490,9 @@ namespace GEInfosExtra
                     iniClass.IniWriteValue("map", "mapname", string.Join(",", Array.FindAll(text2.Split(','), name => name != text)));
                     this.getAllMyMap();
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }
@@ -516,14 +517,16 @@ namespace GEInfosExtra
             if (this.panel13.Visible)
             {
                 this.panel13.Visible = false;
-                // The handlers are attached on show and detached on hide, so toggling with this
-                // button leaves exactly one subscription per text box.
+                // The handlers are attached on show and detached on hide. Showing removes them
+                // first, as other ways of hiding leave them, so each text box has one subscription.
                 this.textBox14.GotFocus -= new System.EventHandler(this.TextBox_GotFocus);
                 this.textBox15.GotFocus -= new System.EventHandler(this.TextBox_GotFocus);
             }
             else
             {
                 this.panel13.Visible = true;
+                this.textBox14.GotFocus -= new System.EventHandler(this.TextBox_GotFocus);
+                this.textBox15.GotFocus -= new System.EventHandler(this.TextBox_GotFocus);
                 this.textBox14.GotFocus += new System.EventHandler(this.TextBox_GotFocus);
                 this.textBox15.GotFocus += new System.EventHandler(this.TextBox_GotFocus);
             }
