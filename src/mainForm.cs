@@ -274,7 +274,8 @@ namespace GEInfosExtra
                     // appended, and only the closing tags are written.
                     value = "    </Folder>\r\n  </Document>\r\n</kml>";
                     sr.Close();
-                    if (saveFile(filePath, value, Encoding.UTF8, true))
+                    // Without a contour line there is nothing to close, and the file stays absent.
+                    if (File.Exists(filePath) && saveFile(filePath, value, Encoding.UTF8, true))
                         label136.Text = "成功生成KML等值线";
                     value = "";
                 }

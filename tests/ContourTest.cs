@@ -93,6 +93,10 @@ namespace GEInfosExtra.Tests
                 h.Click("button7");
                 Assert.Equal("正在生成CAD等值线文件···", h.Get<Label>("label136").Text);
                 Assert.Equal(new[] { "1250" }, Contours(h).Select(l => l.Item1).Distinct());
+                h.Get<NumericUpDown>("numericUpDown3").Value = 1000;
+                h.Click("button7");
+                h.Pump(() => !h.form.run);
+                Assert.Equal("等高线KMl文件生成失败！", h.messages.Last());
                 h.form.identifyRegionFailed();
                 Assert.False(h.Get<Button>("button57").Enabled);
                 h.form.run = true;
