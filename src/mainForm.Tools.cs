@@ -99,7 +99,7 @@ namespace GEInfosExtra
             this.openFileDialog1.FilterIndex = 0;
             this.openFileDialog1.RestoreDirectory = true;
             this.openFileDialog1.FileName = "";
-            if (this.openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 return this.openFileDialog1.FileName;
             }
@@ -198,12 +198,9 @@ namespace GEInfosExtra
         {
             // Every UTF-8 byte is written as "%" plus its hex value, ASCII included: "A" becomes
             // "%41", and a CJK character takes three bytes, so it becomes three such groups.
-            byte[] bytes = Encoding.GetEncoding("utf-8").GetBytes(s);
             string text = "";
-            byte[] array = bytes;
-            for (int i = 0; i < array.Length; i++)
+            foreach (byte b in Encoding.GetEncoding("utf-8").GetBytes(s))
             {
-                byte b = array[i];
                 text += string.Format("%{0:X}", b);
             }
             return text;
@@ -248,7 +245,7 @@ namespace GEInfosExtra
                 // the panel always clears run.
                 if (this.run)
                 {
-                    if (MessageBox.Show("程序正在运行，是否确定要中断运行？", "信息提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No)
+                    if (MessageBox.Show("程序正在运行，是否确定要中断运行？", "信息提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                     {
                         return;
                     }
@@ -334,24 +331,19 @@ namespace GEInfosExtra
         public void getAllMyMap()
         {
             this.comboBox8.Items.Clear();
-            iniClass iniClass = new iniClass(this.localMapsConfigFile);
+            iniClass ini = new iniClass(this.localMapsConfigFile);
             try
             {
-                string text = iniClass.IniReadValue("map", "mapname");
-                char[] array = new char[]
-				{
-					','
-				};
                 // Split always returns at least one element, so the list gets at least one item
                 // and SelectedIndex 0 is in range. An empty mapname yields one empty entry.
-                string[] array2 = text.Split(array);
-                if (array2.Length == 0)
+                string[] mapNames = ini.IniReadValue("map", "mapname").Split(',');
+                if (mapNames.Length == 0)
                 {
                     this.comboBox8.Items.Add("没有本地地图");
                 }
-                for (int i = 0; i < array2.Length; i++)
+                for (int i = 0; i < mapNames.Length; i++)
                 {
-                    this.comboBox8.Items.Add(array2[i]);
+                    this.comboBox8.Items.Add(mapNames[i]);
                 }
                 this.comboBox8.SelectedIndex = 0;
             }
@@ -377,10 +369,10 @@ namespace GEInfosExtra
                 MessageBox.Show("请将视图切换至歌谷地图状态！");
                 return;
             }
-            string text = this.webBrowserCtrl.Document.InvokeScript("getMapZoom", new object[0]).ToString();
-            if (text != "")
+            string zoom = this.webBrowserCtrl.Document.InvokeScript("getMapZoom", new object[0]).ToString();
+            if (zoom != "")
             {
-                this.label108.Text = text;
+                this.label108.Text = zoom;
             }
         }
 
@@ -391,53 +383,53 @@ namespace GEInfosExtra
                 MessageBox.Show("请将视图切换至歌谷地图状态！");
                 return;
             }
-            string text = this.webBrowserCtrl.Document.InvokeScript("getMapZoom", new object[0]).ToString();
-            if (text != "")
+            string zoom = this.webBrowserCtrl.Document.InvokeScript("getMapZoom", new object[0]).ToString();
+            if (zoom != "")
             {
-                this.label109.Text = text;
+                this.label109.Text = zoom;
             }
         }
 
         private void button37_Click(object sender, EventArgs e)
         {
-            string text = "";
+            string mapName = "";
             try
             {
-                text = this.comboBox8.Items[this.comboBox8.SelectedIndex].ToString();
+                mapName = this.comboBox8.Items[this.comboBox8.SelectedIndex].ToString();
             }
             catch (System.Exception)
             {
             }
-            if (text == "")
+            if (mapName == "")
             {
                 MessageBox.Show("您选择的地图不存在！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             // localMapConfigFile is joined to the name without a separator, so it must already end
             // with one. The map "abc" is read from that root plus "abc\abc.ini".
-            string text2 = this.localMapConfigFile + text + Path.DirectorySeparatorChar + text + ".ini";
-            if (!File.Exists(text2))
+            string mapConfigFile = this.localMapConfigFile + mapName + Path.DirectorySeparatorChar + mapName + ".ini";
+            if (!File.Exists(mapConfigFile))
             {
                 MessageBox.Show("地图配置文件不存在！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            iniClass iniClass = new iniClass(text2);
-            string arg = iniClass.IniReadValue("map", "mapname");
-            string arg2 = iniClass.IniReadValue("map", "mapmod");
-            string arg3 = iniClass.IniReadValue("map", "mapcenterlat");
-            string arg4 = iniClass.IniReadValue("map", "mapcenterlng");
-            string arg5 = iniClass.IniReadValue("map", "mapzoommax");
-            string arg6 = iniClass.IniReadValue("map", "mapzoommin");
+            iniClass ini = new iniClass(mapConfigFile);
+            string name = ini.IniReadValue("map", "mapname");
+            string mod = ini.IniReadValue("map", "mapmod");
+            string centerLat = ini.IniReadValue("map", "mapcenterlat");
+            string centerLng = ini.IniReadValue("map", "mapcenterlng");
+            string zoomMax = ini.IniReadValue("map", "mapzoommax");
+            string zoomMin = ini.IniReadValue("map", "mapzoommin");
             // The order here is mode, centre latitude, centre longitude, name, max zoom, min zoom.
             // It differs from the read order and must match the script's parameters.
             this.webBrowserCtrl.Document.InvokeScript("setMymapParams", new object[]
 			{
-				arg2,
-				arg3,
-				arg4,
-				arg,
-				arg5,
-				arg6
+				mod,
+				centerLat,
+				centerLng,
+				name,
+				zoomMax,
+				zoomMin
 			});
             // mapMod is set before the radio buttons are cleared. With both unchecked, the view
             // counts as a local map rather than earth or map.
@@ -463,19 +455,19 @@ namespace GEInfosExtra
 
         private void button39_Click(object sender, EventArgs e)
         {
-            string text = "";
+            string mapName = "";
             try
             {
-                text = this.comboBox8.Items[this.comboBox8.SelectedIndex].ToString();
+                mapName = this.comboBox8.Items[this.comboBox8.SelectedIndex].ToString();
             }
             catch (System.Exception)
             {
             }
-            if (text == "")
+            if (mapName == "")
             {
                 return;
             }
-            if (MessageBox.Show("您确认要删除“" + text + "”地图吗？", "信息提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show("您确认要删除“" + mapName + "”地图吗？", "信息提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
             {
                 return;
             }
@@ -483,11 +475,11 @@ namespace GEInfosExtra
             {
                 try
                 {
-                    iniClass iniClass = new iniClass(this.localMapsConfigFile);
-                    string text2 = iniClass.IniReadValue("map", "mapname");
+                    iniClass ini = new iniClass(this.localMapsConfigFile);
+                    string mapNames = ini.IniReadValue("map", "mapname");
                     // Drops only the entries equal to the name; for example "a,b,c" without "b"
                     // becomes "a,c", and "ab,b" without "b" becomes "ab".
-                    iniClass.IniWriteValue("map", "mapname", string.Join(",", Array.FindAll(text2.Split(','), name => name != text)));
+                    ini.IniWriteValue("map", "mapname", string.Join(",", Array.FindAll(mapNames.Split(','), name => name != mapName)));
                     this.getAllMyMap();
                 }
                 catch (System.Exception ex)
@@ -501,8 +493,7 @@ namespace GEInfosExtra
         {
             // A whole makeMyMapsForm is built only to read mapMods, indexed by comboBox3's
             // selection. An index of -1 throws.
-            makeMyMapsForm makeMyMapsForm = new makeMyMapsForm();
-            this.myMapMod = makeMyMapsForm.mapMods[this.comboBox3.SelectedIndex];
+            this.myMapMod = new makeMyMapsForm().mapMods[this.comboBox3.SelectedIndex];
         }
 
         public void displayLatLngAlt(string lat, string lng, string alt)
@@ -557,28 +548,18 @@ namespace GEInfosExtra
                 MessageBox.Show("目标点坐标输入有误！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            string text = this.textBox14.Text;
-            char[] array = new char[]
-			{
-				','
-			};
-            string[] array2 = text.Split(array);
-            string text2 = this.textBox15.Text;
-            char[] array3 = new char[]
-			{
-				','
-			};
-            string[] array4 = text2.Split(array3);
-            double arg;
-            double arg2;
-            double arg3;
-            double arg4;
+            string[] source = this.textBox14.Text.Split(',');
+            string[] target = this.textBox15.Text.Split(',');
+            double sourceLng;
+            double sourceLat;
+            double targetLng;
+            double targetLat;
             try
             {
-                arg = Convert.ToDouble(array2[0]);
-                arg2 = Convert.ToDouble(array2[1]);
-                arg3 = Convert.ToDouble(array4[0]);
-                arg4 = Convert.ToDouble(array4[1]);
+                sourceLng = Convert.ToDouble(source[0]);
+                sourceLat = Convert.ToDouble(source[1]);
+                targetLng = Convert.ToDouble(target[0]);
+                targetLat = Convert.ToDouble(target[1]);
             }
             catch (System.Exception)
             {
@@ -596,10 +577,10 @@ namespace GEInfosExtra
                 {
                     this.webBrowserCtrl.Document.InvokeScript(this.correctFigCoords, new object[]
 					{
-						arg,
-						arg2,
-						arg3,
-						arg4,
+						sourceLng,
+						sourceLat,
+						targetLng,
+						targetLat,
 						"0"
 					});
                     this.button42.Enabled = true;
@@ -610,10 +591,10 @@ namespace GEInfosExtra
                 this.button44.Enabled = true;
                 this.webBrowserCtrl.Document.InvokeScript(this.correctFigCoords, new object[]
 				{
-					arg,
-					arg2,
-					arg3,
-					arg4,
+					sourceLng,
+					sourceLat,
+					targetLng,
+					targetLat,
 					"1"
 				});
                 return;
@@ -625,28 +606,28 @@ namespace GEInfosExtra
                     MessageBox.Show("选择的KML文件不存在！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                string text3;
+                string kml;
                 using (StreamReader streamReader = new StreamReader(this.textBox16.Text))
                 {
                     // The whole KML text is passed to the script, and the corrected text comes back
                     // as the return value, empty when the script returns nothing.
-                    text3 = Convert.ToString(this.webBrowserCtrl.Document.InvokeScript("correctKmlCoords", new object[]
+                    kml = Convert.ToString(this.webBrowserCtrl.Document.InvokeScript("correctKmlCoords", new object[]
 				{
-					arg,
-					arg2,
-					arg3,
-					arg4,
+					sourceLng,
+					sourceLat,
+					targetLng,
+					targetLat,
 					streamReader.ReadToEnd()
 				}));
                 }
-                if (text3 != "" && text3 != null)
+                if (kml != "" && kml != null)
                 {
                     // Output goes next to the input with "_纠偏" added, so "d:\a.kml" gives
                     // "d:\a_纠偏.kml". An existing file of that name is overwritten.
-                    string text4 = Path.GetDirectoryName(this.textBox16.Text) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(this.textBox16.Text) + "_纠偏";
-                    using (StreamWriter streamWriter = new StreamWriter(text4 + ".kml"))
+                    string correctedFile = Path.GetDirectoryName(this.textBox16.Text) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(this.textBox16.Text) + "_纠偏";
+                    using (StreamWriter streamWriter = new StreamWriter(correctedFile + ".kml"))
                     {
-                        streamWriter.Write(text3);
+                        streamWriter.Write(kml);
                     }
                     MessageBox.Show("成功纠正KML文件坐标！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -761,7 +742,7 @@ namespace GEInfosExtra
             this.openFileDialog1.Filter = "KML文件(*.kml)|*.kml";
             this.openFileDialog1.InitialDirectory = this.kmlDirRoot;
             this.openFileDialog1.RestoreDirectory = true;
-            if (this.openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK && this.openFileDialog1.FileName != "")
+            if (this.openFileDialog1.ShowDialog() == DialogResult.OK && this.openFileDialog1.FileName != "")
             {
                 this.textBox16.Text = this.openFileDialog1.FileName;
             }
@@ -773,20 +754,20 @@ namespace GEInfosExtra
         /// </summary>
         private void createCADContour(object args)
         {
-            string[] box = ((mainForm.threadArgs)args).box;
-            string[] value = ((mainForm.threadArgs)args).value;
-            string dataFile = ((mainForm.threadArgs)args).DataFile;
-            string outGrid = ((mainForm.threadArgs)args).OutGrid;
-            string smoothGrid = ((mainForm.threadArgs)args).SmoothGrid;
-            string blankFile = ((mainForm.threadArgs)args).BlankFile;
-            string blankedGrid = ((mainForm.threadArgs)args).BlankedGrid;
-            string outCADFile = ((mainForm.threadArgs)args).OutCADFile;
+            threadArgs jobArgs = (threadArgs)args;
+            string[] value = jobArgs.value;
+            string dataFile = jobArgs.DataFile;
+            string outGrid = jobArgs.OutGrid;
+            string smoothGrid = jobArgs.SmoothGrid;
+            string blankFile = jobArgs.BlankFile;
+            string blankedGrid = jobArgs.BlankedGrid;
+            string outCADFile = jobArgs.OutCADFile;
             ApplicationClass applicationClass = null;
             try
             {
                 applicationClass = new ApplicationClass();
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 this.run = false;
                 MessageBox.Show("您尚未安装或者注册Surfer软件，请安装并注册后重试！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -794,14 +775,14 @@ namespace GEInfosExtra
             }
             // Columns 1, 2 and 3 hold the X, Y and value data unless radioButton6 is checked. In
             // that case valueCol must hold at least three entries.
-            int valueX2 = 1;
+            int valueX = 1;
             int valueY = 2;
             int valueC = 3;
             if (this.radioButton6.Checked)
             {
-                valueX2 = ((mainForm.threadArgs)args).valueCol[0];
-                valueY = ((mainForm.threadArgs)args).valueCol[1];
-                valueC = ((mainForm.threadArgs)args).valueCol[2];
+                valueX = jobArgs.valueCol[0];
+                valueY = jobArgs.valueCol[1];
+                valueC = jobArgs.valueCol[2];
             }
             try
             {
@@ -813,7 +794,7 @@ namespace GEInfosExtra
                     // Grids the data by kriging with srfDupAll duplicate handling and writes a
                     // binary grid to outGrid. Every Type.Missing leaves that Surfer option at its
                     // default.
-                    applicationClass.GridData(dataFile, valueX2, valueY, valueC, Type.Missing, SrfDupMethod.srfDupAll, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, SrfGridAlgorithm.srfKriging, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, outGrid, SrfGridFormat.srfGridFmtBinary, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    applicationClass.GridData(dataFile, valueX, valueY, valueC, Type.Missing, SrfDupMethod.srfDupAll, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, SrfGridAlgorithm.srfKriging, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, outGrid, SrfGridFormat.srfGridFmtBinary, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 }
                 catch (System.Exception ex2)
                 {
@@ -848,9 +829,9 @@ namespace GEInfosExtra
                     // Levels are generated only for a positive spacing, from value[0] to value[1]
                     // in steps of distance; for example 100, 200 and 10 give 11 levels. Otherwise
                     // Surfer's default levels stay.
-                    if (((mainForm.threadArgs)args).distance > 0.0)
+                    if (jobArgs.distance > 0.0)
                     {
-                        contourMap.Levels.AutoGenerate(Convert.ToDouble(value[0]), Convert.ToDouble(value[1]), ((mainForm.threadArgs)args).distance);
+                        contourMap.Levels.AutoGenerate(Convert.ToDouble(value[0]), Convert.ToDouble(value[1]), jobArgs.distance);
                     }
                     contourMap.SmoothContours = SrfConSmoothType.srfConSmoothHigh;
                     contourMap.ExportContours(outCADFile, SrfConFormat.srfConFmt3DDXF);
@@ -861,7 +842,7 @@ namespace GEInfosExtra
                     MethodInvoker method = new MethodInvoker(this.createCADSuc);
                     this.BeginInvoke(method);
                 }
-                catch (System.Exception ex3)
+                catch (System.Exception)
                 {
                     this.run = false;
                     MessageBox.Show("绘制等值线出错，请检查数据文件格式是否规范！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
