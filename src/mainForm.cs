@@ -204,7 +204,7 @@ namespace GEInfosExtra
                             case "POLYLINE":
                                 value = value + "    <Placemark id=\"line" + ran.Next(100000000, 999999999) + "\">" + "\r\n";
                                 break;
-                            //以下为InSurfer软件DXF文件中标识等高线点X坐标所在行的开头数字，以该数字代表读取DXF等高线数据,外第一行为标注，第二行为标注X，第三行为标注Y
+                            //以下为Surfer软件DXF文件中标识等高线点X坐标所在行的开头数字，以该数字代表读取DXF等高线数据,外第一行为标注，第二行为标注X，第三行为标注Y
                             case "10":
                                 line = sr.ReadLine().Trim();
                                 // The label point follows the current vertex for the first 100
@@ -218,7 +218,7 @@ namespace GEInfosExtra
                                 if (seqIn % 4 == 0)
                                     value += line;
                                 break;
-                            //以下为InSurfer软件DXF文件中标识等高线点Y坐标所在行的开头数字，以该数字代表读取DXF等高线数据,
+                            //以下为Surfer软件DXF文件中标识等高线点Y坐标所在行的开头数字，以该数字代表读取DXF等高线数据,
                             case "20":
                                 line = sr.ReadLine().Trim();
                                 if (seqIn < 100)
