@@ -188,7 +188,7 @@ namespace GEInfosExtra
                     if (File.Exists(filePath))
                         File.Delete(filePath);
                     String label = "", lat = "", lon = "";
-                    Int32 labelIn = 0, lat_ = 0;
+                    Int32 labelSeq = 0;
 
                     //使用哪个坐标点作为标注坐标，默认随机存在
                     Int32 seqIn = 0;
@@ -209,11 +209,11 @@ namespace GEInfosExtra
                                 line = sr.ReadLine().Trim();
                                 // The label point follows the current vertex for the first 100
                                 // vertices, then stays at vertex 99 unless the line reaches index
-                                // lat_. A 50-point line is labelled at vertex 49. A 2000-point
-                                // line with lat_ = 1200 is labelled at vertex 1200.
+                                // labelSeq. A 50-point line is labelled at vertex 49. A 2000-point
+                                // line with labelSeq = 1200 is labelled at vertex 1200.
                                 if (seqIn < 100)
                                     lon = line;
-                                if (seqIn == lat_)
+                                if (seqIn == labelSeq)
                                     lon = line;
                                 if (seqIn % 4 == 0)
                                     value += line;
@@ -223,7 +223,7 @@ namespace GEInfosExtra
                                 line = sr.ReadLine().Trim();
                                 if (seqIn < 100)
                                     lat = line;
-                                if (seqIn == lat_)
+                                if (seqIn == labelSeq)
                                     lat = line;
                                 if (seqIn % 4 == 0)
                                     value += "," + line + ",0" + " ";
@@ -243,9 +243,9 @@ namespace GEInfosExtra
                                 + "            <tessellate>1</tessellate>\r\n"
                                 + "            <coordinates>";
                                 Random ran1 = new Random();
-                                // lat_ is between 500 and 4999, so it can only move the label on
+                                // labelSeq is between 500 and 4999, so it can only move the label on
                                 // lines longer than 500 vertices.
-                                lat_ = ran1.Next(500, 5000);
+                                labelSeq = ran1.Next(500, 5000);
                                 break;
                             case "SEQEND":
                                 // The closing tags here pair with the ones opened in the "30"
