@@ -17,7 +17,7 @@ namespace GEInfosExtra
                 //create this object in case it doesn't exist yet 
                 surferApp = new Surfer.Application();
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 run = false;
                 MessageBox.Show("您尚未安装或者注册Surfer软件，请安装并注册后重试！","信息提示",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
@@ -54,7 +54,7 @@ namespace GEInfosExtra
                 // Set contour smoothing and export the CAD file
                 Surfer.ContourMap contourMap = (Surfer.ContourMap)mapFrame.Overlays.Item(1);
 
-                if (((threadArgs)args).distance > 0)
+                if (distance > 0)
                 {
                     contourMap.Levels.AutoGenerate(Convert.ToDouble(value[0]), Convert.ToDouble(value[1]), distance);
                 }
@@ -65,7 +65,7 @@ namespace GEInfosExtra
                 this.BeginInvoke(mi);
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 run = false;
                 MessageBox.Show("等高线绘制错误！","信息提示",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
